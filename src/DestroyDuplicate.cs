@@ -9,7 +9,7 @@ public class DestroyDuplicate : MonoBehaviour
 	private void Start()
 	{
 		this.audio_source = (AudioSource)base.gameObject.AddComponent("AudioSource");
-		this.sound = (AudioClip)Resources.Load("grasshoper");
+		this.sound = (AudioClip)Resources.Load("grasshopper");
 		this.audio_source.clip = this.sound;
 		// The timer restarts at zero each time the scene loads.
 		this.timer = 0.0;
