@@ -82,8 +82,7 @@ namespace UnityEngine
 		// scene, any other file a clip, and no file null.
 		public static Object Load(string name)
 		{
-			string folder = Path.Combine(AppContext.BaseDirectory, "Resources");
-			string[] found = Directory.Exists(folder) ? Directory.GetFiles(folder, name + ".*") : new string[0];
+			string[] found = Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Resources"), name + ".*");
 			if (found.Length == 0)
 			{
 				return null;
