@@ -54,14 +54,14 @@ public class DestroyDuplicate : MonoBehaviour
 	{
 		this.timer += (double)Time.deltaTime;
 		GameObject.FindGameObjectWithTag("Timer").GetComponent<UILabel>().text = "Time: " + this.timer.ToString("F2");
-		// The 25-second check comes first, so the scene load wins. The warning only covers 20 to
-		// 25 seconds.
+		// The 25-second check comes first, so the scene load wins. The warning plays once, on the
+		// frame the timer passes 20 seconds.
 		if (this.timer > 25.0)
 		{
 			Application.LoadLevel("CutScreen");
 			return;
 		}
-		if (this.timer > 20.0)
+		if (this.timer > 20.0 && this.timer - (double)Time.deltaTime <= 20.0)
 		{
 			this.audio_source.PlayOneShot(this.sound);
 		}

@@ -179,7 +179,7 @@ public class GameTests
 		string texture = tracks[0].renderer.materials[0].mainTexture.name;
 		Assert.Contains(texture, new[] { "Texture1", "Texture2", "Texture3", "Texture4" });
 		Assert.All(tracks, t => Assert.Equal(texture, t.renderer.materials[0].mainTexture.name));
-		Assert.Equal(new[] { "sound grasshopper x6" }, Sounds(Program.Run("wait 10.2")));
+		Assert.Equal(new[] { "sound grasshopper x1" }, Sounds(Program.Run("wait 10.2")));
 	}
 
 	[Fact]
