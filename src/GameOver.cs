@@ -35,7 +35,7 @@ public class GameOver : MonoBehaviour {
 		// player is moved back above it.
 		if (transform.position.y < -2) {
 
-			deathRate = Random.Range(0,10);
+			deathRate = Random.Range(0,11);
 			if (deathRate > 9)
 			{
 				Death();

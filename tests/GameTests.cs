@@ -206,8 +206,10 @@ public class GameTests
 	}
 
 	[Fact]
-	public void FallingPlaysTheTwoSongsInTurnAndLiftsThePlayerBack()
+	public void FallingPlaysTheTwoSongsInTurnAndLiftsThePlayerBackUntilAFallEndsTheRun()
 	{
+		// One fall in eleven ends the run; with this seed the first three do not.
+		UnityEngine.Random.seed = 1;
 		Program.Start("Second");
 		Program.Run("key Space");
 		foreach (string song in new[] { "savagery", "wayoff", "savagery" })
@@ -217,6 +219,13 @@ public class GameTests
 			Assert.Equal("0x", Label("Speed"));
 			Assert.Equal("Empty", Texture("Empty"));
 		}
+		string report = "";
+		for (int falls = 0; falls < 100 && !report.Contains("level "); falls++)
+		{
+			report = Program.Run("move Player 0 -3 0");
+		}
+		Assert.Contains("level Intro", report);
+		Assert.Contains("cursor shown", report);
 	}
 
 	[Fact]

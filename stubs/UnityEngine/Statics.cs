@@ -28,6 +28,15 @@ namespace UnityEngine
 	{
 		private static System.Random generator = new System.Random();
 
+		// Setting the seed starts the sequence again from it.
+		public static int seed
+		{
+			set
+			{
+				generator = new System.Random(value);
+			}
+		}
+
 		// The maximum is excluded.
 		public static int Range(int min, int max)
 		{
