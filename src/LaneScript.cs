@@ -109,7 +109,7 @@ public class LaneScript : MonoBehaviour
         //Check to see if Player has finished the training
         if (colorIndex == 11)
         {
-            colorText.text = "Your have Completed your training! /n Good Luck out there";
+            colorText.text = "Your have Completed your training! \n Good Luck out there";
             speed = 0;
 			d.text = string.Empty;
 
