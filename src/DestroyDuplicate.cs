@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-// Token: 0x02000036 RID: 54
 public class DestroyDuplicate : MonoBehaviour
 {
-	// Token: 0x060001BA RID: 442 RVA: 0x0000D314 File Offset: 0x0000B514
 	private void Start()
 	{
 		this.audio_source = (AudioSource)base.gameObject.AddComponent("AudioSource");
@@ -40,7 +38,6 @@ public class DestroyDuplicate : MonoBehaviour
 		this.texts[3] = GameObject.Find("Texture4").transform.renderer.materials[0].mainTexture;
 	}
 
-	// Token: 0x060001BB RID: 443 RVA: 0x0000D64D File Offset: 0x0000B84D
 	private void FixedUpdate()
 	{
 		if (this.trigger)
@@ -49,7 +46,6 @@ public class DestroyDuplicate : MonoBehaviour
 		}
 	}
 
-	// Token: 0x060001BC RID: 444 RVA: 0x0000D664 File Offset: 0x0000B864
 	private void Update()
 	{
 		this.timer += (double)Time.deltaTime;
@@ -67,7 +63,6 @@ public class DestroyDuplicate : MonoBehaviour
 		}
 	}
 
-	// Token: 0x060001BD RID: 445 RVA: 0x0000D6F8 File Offset: 0x0000B8F8
 	public IEnumerator beginThis()
 	{
 		// The flag is cleared before the first yield, so the next FixedUpdate won't start another
@@ -79,7 +74,6 @@ public class DestroyDuplicate : MonoBehaviour
 		yield break;
 	}
 
-	// Token: 0x060001BE RID: 446 RVA: 0x0000D713 File Offset: 0x0000B913
 	public IEnumerator createLevel()
 	{
 		Quaternion rotator = this.rot.transform.rotation;
@@ -97,7 +91,6 @@ public class DestroyDuplicate : MonoBehaviour
 		yield break;
 	}
 
-	// Token: 0x060001BF RID: 447 RVA: 0x0000D730 File Offset: 0x0000B930
 	public void textureChange()
 	{
 		// The integer Range gives 0 to 3, one slot per changer.
@@ -115,36 +108,25 @@ public class DestroyDuplicate : MonoBehaviour
 		this.tracks[9].renderer.materials[0].mainTexture = this.texts[num];
 	}
 
-	// Token: 0x040001EF RID: 495
 	private AudioSource audio_source;
 
-	// Token: 0x040001F0 RID: 496
 	public AudioClip sound;
 
-	// Token: 0x040001F1 RID: 497
 	public double timer;
 
-	// Token: 0x040001F2 RID: 498
 	public GameObject currentColor;
 
-	// Token: 0x040001F3 RID: 499
 	public GameObject rot;
 
-	// Token: 0x040001F4 RID: 500
 	public int multiplier;
 
-	// Token: 0x040001F5 RID: 501
 	public bool trigger;
 
-	// Token: 0x040001F6 RID: 502
 	private GameObject[] changers = new GameObject[4];
 
-	// Token: 0x040001F7 RID: 503
 	private Texture[] texts = new Texture[4];
 
-	// Token: 0x040001F8 RID: 504
 	private GameObject[] tracks = new GameObject[10];
 
-	// Token: 0x040001F9 RID: 505
 	public float zUpgrade = 142f;
 }

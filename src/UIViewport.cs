@@ -1,17 +1,10 @@
 using UnityEngine;
 
-// Token: 0x0200006E RID: 110
 [ExecuteInEditMode]
 [AddComponentMenu("NGUI/UI/Viewport Camera")]
 [RequireComponent(typeof(Camera))]
 public class UIViewport : MonoBehaviour
 {
-	// Token: 0x06000435 RID: 1077 RVA: 0x00018E9E File Offset: 0x0001709E
-	public UIViewport()
-	{
-	}
-
-	// Token: 0x06000433 RID: 1075 RVA: 0x00018E88 File Offset: 0x00017088
 	private void Start()
 	{
 		// The camera is cached once, because LateUpdate reads it every frame.
@@ -23,7 +16,6 @@ public class UIViewport : MonoBehaviour
 		}
 	}
 
-	// Token: 0x06000434 RID: 1076 RVA: 0x00018EB0 File Offset: 0x000170B0
 	private void LateUpdate()
 	{
 		// Both corners are needed; without them the viewport is left as it is.
@@ -50,18 +42,13 @@ public class UIViewport : MonoBehaviour
 		}
 	}
 
-	// Token: 0x0400031C RID: 796
 	public Camera sourceCamera;
 
-	// Token: 0x0400031D RID: 797
 	public Transform topLeft;
 
-	// Token: 0x0400031E RID: 798
 	public Transform bottomRight;
 
-	// Token: 0x0400031F RID: 799
 	public float fullSize = 1f;
 
-	// Token: 0x04000320 RID: 800
 	private Camera mCam;
 }
