@@ -17,7 +17,6 @@ public class Between : MonoBehaviour
 	{
 		yield return new WaitForSeconds(5f);
 		Application.LoadLevel("Motiv2");
-		yield break;
 	}
 
 	private AudioSource audio_source;

@@ -48,7 +48,7 @@ public class DestroyDuplicate : MonoBehaviour
 
 	private void Update()
 	{
-		this.timer += (double)Time.deltaTime;
+		this.timer += Time.deltaTime;
 		GameObject.FindGameObjectWithTag("Timer").GetComponent<UILabel>().text = "Time: " + this.timer.ToString("F2");
 		// The 25-second check comes first, so the scene load wins. The warning plays once, on the
 		// frame the timer passes 20 seconds.
@@ -57,7 +57,7 @@ public class DestroyDuplicate : MonoBehaviour
 			Application.LoadLevel("CutScreen");
 			return;
 		}
-		if (this.timer > 20.0 && this.timer - (double)Time.deltaTime <= 20.0)
+		if (this.timer > 20.0 && this.timer - Time.deltaTime <= 20.0)
 		{
 			this.audio_source.PlayOneShot(this.sound);
 		}
@@ -71,24 +71,20 @@ public class DestroyDuplicate : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		base.StartCoroutine("createLevel");
 		yield return new WaitForSeconds(3f);
-		yield break;
 	}
 
 	public IEnumerator createLevel()
 	{
-		Quaternion rotator = this.rot.transform.rotation;
 		// The integer Range excludes its max, so the track is raised 0 or 1 units along the
 		// marker's up.
-		UnityEngine.Object.Instantiate(this.tracks[UnityEngine.Random.Range(0, this.tracks.Length)], this.rot.transform.position + this.rot.transform.up * (float)UnityEngine.Random.Range(0, 2), rotator);
-		Vector3 temp = new Vector3(0f, -0.836445f, this.zUpgrade);
+		UnityEngine.Object.Instantiate(this.tracks[UnityEngine.Random.Range(0, this.tracks.Length)], this.rot.transform.position + this.rot.transform.up * UnityEngine.Random.Range(0, 2), this.rot.transform.rotation);
 		// The first track spawns at the marker's starting spot. The marker then moves to z 142,
 		// then 156, and so on, in 14-unit steps.
-		this.rot.transform.position = temp;
+		this.rot.transform.position = new Vector3(0f, -0.836445f, this.zUpgrade);
 		this.zUpgrade += 14f;
 		yield return new WaitForSeconds(2f);
 		// This re-arms the chain, so about every 3 seconds (1 + 2) a track is added.
 		this.trigger = true;
-		yield break;
 	}
 
 	public void textureChange()

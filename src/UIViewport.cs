@@ -26,7 +26,7 @@ public class UIViewport : MonoBehaviour
 			// This is the normalised rect. Screen y grows upward, so the bottom-right corner gives
 			// y. On a 1000x1000 screen, corners at (100,500) and (300,200) give (0.1, 0.2, 0.2,
 			// 0.3).
-			Rect rect = new Rect(vector.x / (float)Screen.width, vector2.y / (float)Screen.height, (vector2.x - vector.x) / (float)Screen.width, (vector.y - vector2.y) / (float)Screen.height);
+			Rect rect = new Rect(vector.x / Screen.width, vector2.y / Screen.height, (vector2.x - vector.x) / Screen.width, (vector.y - vector2.y) / Screen.height);
 			// The ortho size follows the rect height to keep the content's scale. With fullSize 1
 			// and height 0.3, the size is 0.3.
 			float num = this.fullSize * rect.height;
