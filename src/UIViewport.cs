@@ -21,23 +21,23 @@ public class UIViewport : MonoBehaviour
 		// Both corners are needed; without them the viewport is left as it is.
 		if (this.topLeft != null && this.bottomRight != null)
 		{
-			Vector3 vector = this.sourceCamera.WorldToScreenPoint(this.topLeft.position);
-			Vector3 vector2 = this.sourceCamera.WorldToScreenPoint(this.bottomRight.position);
+			Vector3 topLeftPoint = this.sourceCamera.WorldToScreenPoint(this.topLeft.position);
+			Vector3 bottomRightPoint = this.sourceCamera.WorldToScreenPoint(this.bottomRight.position);
 			// This is the normalised rect. Screen y grows upward, so the bottom-right corner gives
 			// y. On a 1000x1000 screen, corners at (100,500) and (300,200) give (0.1, 0.2, 0.2,
 			// 0.3).
-			Rect rect = new Rect(vector.x / Screen.width, vector2.y / Screen.height, (vector2.x - vector.x) / Screen.width, (vector.y - vector2.y) / Screen.height);
+			Rect rect = new Rect(topLeftPoint.x / Screen.width, bottomRightPoint.y / Screen.height, (bottomRightPoint.x - topLeftPoint.x) / Screen.width, (topLeftPoint.y - bottomRightPoint.y) / Screen.height);
 			// The ortho size follows the rect height to keep the content's scale. With fullSize 1
 			// and height 0.3, the size is 0.3.
-			float num = this.fullSize * rect.height;
+			float size = this.fullSize * rect.height;
 			// The camera is written only when the value changes.
 			if (rect != this.mCam.rect)
 			{
 				this.mCam.rect = rect;
 			}
-			if (this.mCam.orthographicSize != num)
+			if (this.mCam.orthographicSize != size)
 			{
-				this.mCam.orthographicSize = num;
+				this.mCam.orthographicSize = size;
 			}
 		}
 	}
