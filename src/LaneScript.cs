@@ -8,7 +8,7 @@ public class LaneScript : MonoBehaviour
     public Color color1;
     public int lives = 3;
     public int colorIndex;
-    private UILabel d;
+    private UILabel lifeText;
     private UILabel colorText;
 
     /// <summary>
@@ -40,7 +40,7 @@ public class LaneScript : MonoBehaviour
     {
 
         colorText = GameObject.FindGameObjectWithTag("Texty").GetComponent<UILabel>();
-        d = GameObject.FindGameObjectWithTag("Life").GetComponent<UILabel>();
+        lifeText = GameObject.FindGameObjectWithTag("Life").GetComponent<UILabel>();
         color1 = Color.white;
 
 
@@ -107,11 +107,11 @@ public class LaneScript : MonoBehaviour
         }
 
         //Check to see if Player has finished the training
-        if (colorIndex == 11)
+        if (colorIndex == colorTree.Length)
         {
             colorText.text = "Your have Completed your training! \n Good Luck out there";
             speed = 0;
-			d.text = string.Empty;
+			lifeText.text = string.Empty;
 
 
         }
@@ -126,7 +126,7 @@ public class LaneScript : MonoBehaviour
         if (lives == 0)
         {
             colorText.text = "Awww....";
-			d.text = "Game Over - Out of Lives!";
+			lifeText.text = "Game Over - Out of Lives!";
 			
             StartCoroutine("Loss");
 			
@@ -135,7 +135,7 @@ public class LaneScript : MonoBehaviour
         else if (colorIndex < colorTree.Length)
         {
 			colorText.text = colorTree[colorIndex];
-        	d.text = "Gems: " + lives;
+        	lifeText.text = "Gems: " + lives;
 
         }
 
